@@ -7,7 +7,7 @@ namespace InstallShield.Interop
     public static class Msi
     {
         public enum InstallMessage { Error = 0x01000000 }
-        public enum Id { OK = 1, Cancel }
+        public enum Id { OK = 1 }
 
         public static Install CustomActionHandle(int handle) => new Install();
 
