@@ -9,19 +9,19 @@ namespace InstallShield.Interop
         public enum InstallMessage { Error = 0x01000000 }
         public enum Id { OK = 1 }
 
-        public static Install CustomActionHandle(int handle) => new Install();
+        public static Install CustomActionHandle(int handle) { return new Install(); }
 
         public class Install : IDisposable
         {
-            public Id ProcessMessage(InstallMessage level, Record record) => (Id)MessageBox.Show(record.Fields[0]);
+            public Id ProcessMessage(InstallMessage level, Record record) { return (Id)MessageBox.Show(record.Fields[0]); }
             public void Dispose() { }
         }
 
         public class Record : IDisposable
         {
             internal string[] Fields;
-            public Record(int fieldCount) => Fields = new string[fieldCount + 1];
-            public void SetString(int field, string value) => Fields[field] = value;
+            public Record(int fieldCount) { Fields = new string[fieldCount + 1]; }
+            public void SetString(int field, string value) { Fields[field] = value; }
             public void Dispose() { }
         }
     }

@@ -12,7 +12,7 @@ public class CancelButtonActionsTests
     }
 
     [Fact]
-    public void OnCancelPressReturnsReply() => Assert.Equal(1, new CancelButtonActions().OnCancelPress(1));
+    public void OnCancelPressReturnsReply() { Assert.Equal(1, new CancelButtonActions().OnCancelPress(1)); }
 
     [Fact]
     public void SleepFor45SecondsWaits()
